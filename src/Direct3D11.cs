@@ -45,6 +45,31 @@ namespace VR_Start
         public ulong DescriptionByteLength;
     }
 
+    /// <summary>
+    /// DXGI_FORMAT. Only the formats of the desktop surfaces are named.
+    /// </summary>
+    public enum FORMAT
+    {
+        UNKNOWN = 0,
+        R8G8B8A8_UNORM = 28,
+        B8G8R8A8_UNORM = 87
+    }
+
+    public enum INFO_QUEUE_MESSAGE_CATEGORY
+    {
+        UNKNOWN = 0,
+        MISCELLANEOUS = 1,
+        INITIALIZATION = 2,
+        CLEANUP = 3,
+        COMPILATION = 4,
+        STATE_CREATION = 5,
+        STATE_SETTING = 6,
+        STATE_GETTING = 7,
+        RESOURCE_MANIPULATION = 8,
+        EXECUTION = 9,
+        SHADER = 10
+    }
+
     public enum INFO_QUEUE_MESSAGE_SEVERITY
     {
         CORRUPTION = 0,
@@ -78,6 +103,21 @@ namespace VR_Start
         LOCAL = 0,
 
         NON_LOCAL = 1
+    }
+
+    public struct MODE_DESC
+    {
+        public uint Width;
+
+        public uint Height;
+
+        public RATIONAL RefreshRate;
+
+        public FORMAT Format;
+
+        public MODE_SCANLINE_ORDER ScanlineOrdering;
+
+        public MODE_SCALING Scaling;
     }
 
     public enum MODE_ROTATION
@@ -254,6 +294,13 @@ namespace VR_Start
         public ulong CurrentReservation;
     }
 
+    public struct RATIONAL
+    {
+        public uint Numerator;
+
+        public uint Denominator;
+    }
+
     public struct RECT
     {
         public int left;
@@ -307,6 +354,13 @@ namespace VR_Start
         /// Blue
         /// </summary>
         public float Blue;
+    }
+
+    public struct SAMPLE_DESC
+    {
+        public uint Count;
+
+        public uint Quality;
     }
 
     /// <summary>

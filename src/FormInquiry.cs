@@ -396,7 +396,7 @@ namespace VR_Start
 
                 {
                     // These fixed SMTP settings serve both messages.
-                    client.Host = "mail.vendor.example"; // 送信先SMTPサーバー名
+                    client.Host = Program.GetVRStartIni("smtp_host", "mail.vendor.example"); // 送信先SMTPサーバー名
                     client.Credentials = new NetworkCredential("support", "YOUR_SMTP_PASSWORD"); // 認証付き
                     client.Port = 587;
                     client.EnableSsl = true;
@@ -793,6 +793,18 @@ namespace VR_Start
     }
 
     #region shell32.dll
+
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public struct SHFILEINFO
+    {
+        public IntPtr hIcon;
+        public int iIcon;
+        public uint dwAttributes;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szDisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        public string szTypeName;
+    }
 
     /// <summary>
     /// P/Invoke declarations for the shell file-info call and SendMessage that the attachment list

@@ -212,4 +212,101 @@ namespace VR_Start
 
     }
 
+    [DataContract()]
+    public class VE_ERROR_RESPONSE
+    {
+        [DataMember(Name = "error")]
+        public VE_ERROR Error { get; set; }
+
+    }
+
+    /// <summary>
+    /// 展示アプリの操作パラメータ FPSControllerParameter.json
+    /// </summary>
+    [DataContract()]
+    public class VE_FPSControllerParameter
+    {
+        [DataMember(Name = "rotateSpeed_mouse")]
+        public double RotateSpeed_mouse { get; set; }
+
+        [DataMember(Name = "rotateSpeed_arrow")]
+        public double RotateSpeed_arrow { get; set; }
+
+        [DataMember(Name = "moveSpeed_pc")]
+        public double MoveSpeed_pc { get; set; }
+
+        [DataMember(Name = "moveSpeed_wheel")]
+        public double MoveSpeed_wheel { get; set; }
+
+        [DataMember(Name = "dashMoveSpeedRate")]
+        public double DashMoveSpeedRate { get; set; }
+
+        [DataMember(Name = "cameraPitchUpperLimit")]
+        public double CameraPitchUpperLimit { get; set; }
+
+        [DataMember(Name = "cameraPitchUnderLimit")]
+        public double CameraPitchUnderLimit { get; set; }
+
+        [DataMember(Name = "mouseSmoothingRate")]
+        public double MouseSmoothingRate { get; set; }
+
+        [DataMember(Name = "optionRotateSpeedRate")]
+        public double OptionRotateSpeedRate { get; set; }
+
+        [DataMember(Name = "optionMoveSpeedRate")]
+        public double OptionMoveSpeedRate { get; set; }
+
+        [DataMember(Name = "optionEnvironmentRate")]
+        public double OptionEnvironmentRate { get; set; }
+
+        [DataMember(Name = "optionBGMRate")]
+        public double OptionBGMRate { get; set; }
+
+        [DataMember(Name = "optionBGMName")]
+        public string OptionBGMName { get; set; }
+
+        [DataMember(Name = "showroomBGMRate")]
+        public double ShowroomBGMRate { get; set; }
+
+        [DataMember(Name = "showroomBGMName")]
+        public string ShowroomBGMName { get; set; }
+
+        [DataMember(Name = "boothRangeUnderLimit")]
+        public double BoothRangeUnderLimit { get; set; }
+
+        [DataMember(Name = "boothObjectRangeUnderLimit")]
+        public double BoothObjectRangeUnderLimit { get; set; }
+
+        [DataMember(Name = "boothRange")]
+        public double BoothRange { get; set; }
+
+        [DataMember(Name = "boothObjectRange")]
+        public double BoothObjectRange { get; set; }
+
+        [DataMember(Name = "gammaValue")]
+        public double GammaValue { get; set; }
+
+        [DataMember(Name = "qualityLevel")]
+        public int QualityLevel { get; set; }
+
+        [DataMember(Name = "dataValidTime")]
+        public double DataValidTime { get; set; }
+
+        [DataMember(Name = "sendRecordTime")]
+        public double SendRecordTime { get; set; }
+
+        [DataMember(Name = "screenWidth")]
+        public int ScreenWidth { get; set; }
+
+        [DataMember(Name = "screenHeight")]
+        public int ScreenHeight { get; set; }
+
+        [DataMember(Name = "isRangeAutoControl")]
+        public bool IsRangeAutoControl { get; set; }
+
+        [DataMember(Name = "isFullScreen")]
+        public bool IsFullScreen { get; set; }
+
+    }
+
 }
