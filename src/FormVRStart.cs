@@ -176,7 +176,9 @@ namespace VR_Start
 							Form f1 = new FormUpdate(m_vRemote , m_vLocal);
 							// Cancelling the update closes the launcher rather than returning to
 							// the form.
-							if (DialogResult.OK != f1.ShowDialog())
+							DialogResult updateResult = f1.ShowDialog();
+							f1.Dispose();
+							if (DialogResult.OK != updateResult)
 							{
 								//キャンセルで戻れない。
 								FormClose();
@@ -188,6 +190,7 @@ namespace VR_Start
 				//Exhibition を起動
 				FormDownload f = new FormDownload();
 				f.ShowDialog();
+				f.Dispose();
 				this.FormClose();
 			}
 		}
@@ -940,6 +943,7 @@ namespace VR_Start
 			Program.SetReplaceString(this , m_vLocal);
 			FormPowerScheme f = new FormPowerScheme(m_vRemote);
 			f.ShowDialog(this);
+			f.Dispose();
 		}
 
 		private void Usage_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -955,6 +959,7 @@ namespace VR_Start
 			Program.SetReplaceString(this , m_vLocal);
 			FormInquiry f = new FormInquiry(m_vRemote);
 			f.ShowDialog(this);
+			f.Dispose();
 		}
 
 		private void FPSControllerParameter_ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -967,6 +972,7 @@ namespace VR_Start
 			}
 			FormFPSControllerParameter f2 = new FormFPSControllerParameter(m_vLocal);
 			DialogResult dialogResult = f2.ShowDialog(this);
+			f2.Dispose();
 
 			string splashFile = getSplashFile();
 			if (System.IO.File.Exists(splashFile))
@@ -985,6 +991,7 @@ namespace VR_Start
 			{
 				FormPowerScheme f = new FormPowerScheme(m_vRemote);
 				f.ShowDialog(this);
+				f.Dispose();
 			}
 			// The settings dialog may change the user and version files, so the entries, version
 			// label and m_vLocal are reloaded.

@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
 """Stand-in for the support mail server (SMTP submission with STARTTLS and AUTH).
 
-    smtp_server.py --workdir DIR [--port 587] [--user support] [--password YOUR_SMTP_PASSWORD]
+    smtp_server.py --workdir DIR [--cert CERTDIR] [--port 587] [--user support] [--password YOUR_SMTP_PASSWORD]
 
-At start it makes a self-signed certificate for localhost in DIR (cert.pem, key.pem) unless one is
-there; Mono checks it against its own store, so the caller trusts it with `cert-sync --user`. Mono's
+At start it makes a self-signed certificate for localhost in CERTDIR (default DIR: cert.pem,
+key.pem) unless one is there; Mono checks it against its own store, so the caller trusts it with `cert-sync --user`. Mono's
 SmtpClient offers only TLS 1.0, which this server accepts. It speaks EHLO, STARTTLS, AUTH LOGIN and
 PLAIN, MAIL, RCPT, DATA, RSET, NOOP and QUIT, refuses a wrong password, and writes each accepted
 message to DIR/mail/NNNN.eml, headed by X-Stub-Mail-From and X-Stub-Rcpt-To lines for the envelope.
@@ -147,14 +147,14 @@ class Session:
 
 
 class Server:
-    def __init__(self, workdir, port, user, password):
+    def __init__(self, workdir, certdir, port, user, password):
         self.workdir = workdir
         self.port = port
         self.user = user
         self.password = password
         self.mail_dir = os.path.join(workdir, "mail")
         os.makedirs(self.mail_dir, exist_ok=True)
-        cert, key = make_certificate(workdir)
+        cert, key = make_certificate(certdir)
         self.context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
         self.context.minimum_version = ssl.TLSVersion.TLSv1
         self.context.set_ciphers("DEFAULT:@SECLEVEL=0")
@@ -192,13 +192,16 @@ class Server:
 def main():
     parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     parser.add_argument("--workdir", required=True)
+    parser.add_argument("--cert", help="folder of cert.pem and key.pem (default: the workdir)")
     parser.add_argument("--port", type=int, default=587)
     parser.add_argument("--user", default="support")
     parser.add_argument("--password", default="YOUR_SMTP_PASSWORD")
     args = parser.parse_args()
+    certdir = args.cert or args.workdir
     os.makedirs(args.workdir, exist_ok=True)
+    os.makedirs(certdir, exist_ok=True)
     try:
-        Server(os.path.abspath(args.workdir), args.port, args.user, args.password).run()
+        Server(os.path.abspath(args.workdir), certdir, args.port, args.user, args.password).run()
     except KeyboardInterrupt:
         pass
 

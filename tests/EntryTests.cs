@@ -24,6 +24,11 @@ namespace VR_Start.Tests
 
         internal static string AppRecord => Path.Combine(Paths.Home, "VirtualExhibition.log");
 
+        /// <summary>
+        /// The app stand-in has written its whole record (its last line names hall.json).
+        /// </summary>
+        internal static bool AppRan() => File.Exists(AppRecord) && File.ReadAllText(AppRecord).Contains(" hall.json\n");
+
         internal static void Enter(Ui ui, FormVRStart f, string code, string email)
         {
             ui.Post(() =>
@@ -42,7 +47,7 @@ namespace VR_Start.Tests
             FormVRStart f = ui.Show(() => new FormVRStart());
             Enter(ui, f, code, email);
             ui.WaitClosed(f);
-            Ui.Until(() => File.Exists(AppRecord), "the app stand-in's record");
+            Ui.Until(AppRan, "the app stand-in's record");
         }
 
         private int Count(string prefix) => m_api.Requests().Count(r => r.StartsWith(prefix));
@@ -153,7 +158,7 @@ namespace VR_Start.Tests
                 Enter(ui, f, Code, Email);
                 ui.Message(DialogResult.Cancel);
                 ui.WaitClosed(f);
-                Ui.Until(() => File.Exists(AppRecord), "the app stand-in's record");
+                Ui.Until(AppRan, "the app stand-in's record");
                 Assert.Null(Program.m_exhibition_id);
                 Assert.Empty(Program.m_downloadFilesList);
                 Assert.False(Directory.Exists(Path.Combine(dist.Exhibition, "BackgroundData")));

@@ -33,6 +33,8 @@ namespace VR_Start.Tests
             ProcessStartInfo psi = new ProcessStartInfo("mono", "VR_Start.exe");
             psi.WorkingDirectory = dist;
             psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.RedirectStandardError = true;
             psi.EnvironmentVariables["HOME"] = home;
             psi.EnvironmentVariables.Remove("XDG_DATA_HOME");
             return Process.Start(psi);

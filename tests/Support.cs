@@ -195,6 +195,7 @@ namespace VR_Start.Tests
 
         public Ui()
         {
+            lock (s_errors) s_errors.Clear();
             if (s_thread != null && s_thread.IsAlive)
             {
                 return;
@@ -314,19 +315,34 @@ namespace VR_Start.Tests
 
         public void WaitClosed(Form f, int timeoutMs = 30000) => Until(() => Call(() => f.IsDisposed || !f.Visible), f.GetType().Name + " to close", timeoutMs);
 
+        /// <summary>
+        /// Reports what went wrong on the UI thread during the test, then closes what the test
+        /// left open, the innermost modal dialog first, as a user would.
+        /// </summary>
         public void Dispose()
         {
-            if (s_thread.IsAlive)
+            try
             {
-                s_marshal.Invoke(new Action(() =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        f.Dispose();
-                    }
-                }));
+                Check();
             }
-            Check();
+            finally
+            {
+                Stopwatch sw = Stopwatch.StartNew();
+                while (s_thread.IsAlive && sw.ElapsedMilliseconds < 10000)
+                {
+                    Form top = (Form)s_marshal.Invoke(new Func<Form>(() => Application.OpenForms.Cast<Form>().LastOrDefault()));
+                    if (top == null)
+                    {
+                        break;
+                    }
+                    s_marshal.BeginInvoke(new Action(() =>
+                    {
+                        if (top.Modal) top.DialogResult = DialogResult.Cancel; else top.Dispose();
+                    }));
+                    Thread.Sleep(50);
+                }
+                lock (s_errors) s_errors.Clear();
+            }
         }
 
         /// <summary>
