@@ -26,7 +26,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 rm -f "$run/tests.xml"
 set +e
-HOME="$home" PATH="$top/stubs/bin:$PATH" "${cmd[@]}"
+HOME="$home" PATH="$top/stubs/path:$PATH" "${cmd[@]}"
 rc=$?
 set -e
 python3 - "$run/tests.xml" "$rc" <<'PY'

@@ -22,7 +22,7 @@ fi
 mkdir -p "$home/.mono"
 sed "s|@WINAPI@|$run/libwinapi.so|g" "$top/stubs/mono-config.xml" > "$home/.mono/config"
 export HOME="$home"
-export PATH="$top/stubs/bin:$PATH"
+export PATH="$top/stubs/path:$PATH"
 
 pids=()
 cleanup() {
