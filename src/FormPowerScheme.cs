@@ -9,13 +9,10 @@ namespace VR_Start
     /// </summary>
     public partial class FormPowerScheme : Form
     {
-        private VE_VERSION m_vRemote;
-
         public FormPowerScheme(VE_VERSION vRemote)
         {
             InitializeComponent();
             Program.LogSave("FormPowerScheme");
-            m_vRemote = vRemote;
 
             string strReport = "";
             strReport += "PC:%%PC_NAME%%\r\n";
