@@ -92,10 +92,9 @@ namespace VR_Start
         public int Pitch;
 
         /// <summary>
-        /// A managed array is not a native pointer. For pBits to be filled in, this field has to be
-        /// marshalled as an array of known length or replaced by an IntPtr.
+        /// The native BYTE* to the surface bits; Pitch bytes a row.
         /// </summary>
-        public byte[] pBits;
+        public IntPtr pBits;
     }
 
     public enum MEMORY_SEGMENT_GROUP
@@ -255,9 +254,9 @@ namespace VR_Start
         DO_NOT_SEQUENCE = 0x2,
         RESTART = 0x4,
         DO_NOT_WAIT = 0x8,
-        RESTRICT_TO_OUTPUT = 0x10,
-        STEREO_PREFER_RIGHT = 0x20,
-        STEREO_TEMPORARY_MONO = 0x40,
+        RESTRICT_TO_OUTPUT = 0x40,
+        STEREO_PREFER_RIGHT = 0x10,
+        STEREO_TEMPORARY_MONO = 0x20,
         USE_DURATION = 0x100,
         ALLOW_TEARING = 0x200
     }

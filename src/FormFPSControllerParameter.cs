@@ -362,8 +362,9 @@ namespace VR_Start
 					}
 				}
 			}
-			// With no BGM folder or no files in it, the saved name is still shown and saved back
-			// unchanged. Its filename is empty, so preview is disabled.
+			// With no BGM folder or no files in it, preview is disabled, and a saved name is still
+			// shown and saved back unchanged.
+			button_play.Enabled = comboBox_optionBGMName.Items.Count > 0;
 			if(comboBox_optionBGMName.Items.Count == 0 && parameter.OptionBGMName != "")
 			{
 				comboBox_optionBGMName.Items.Add(new BGM() { name = parameter.OptionBGMName, filename = "" });
@@ -407,8 +408,9 @@ namespace VR_Start
 					}
 				}
 			}
-			// Same fallback as above: the saved name is kept when no files exist, and its preview
-			// button is disabled.
+			// Same fallback as above: with no files its preview button is disabled, and a saved
+			// name is kept.
+			button_showroom_play.Enabled = comboBox_showroomBGMName.Items.Count > 0;
 			if (comboBox_showroomBGMName.Items.Count == 0 && parameter.ShowroomBGMName != "")
 			{
 				comboBox_showroomBGMName.Items.Add(new BGM() { name = parameter.ShowroomBGMName, filename = "" });

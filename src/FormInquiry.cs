@@ -153,8 +153,8 @@ namespace VR_Start
             }
         }
         /// <summary>
-        /// Totals the sizes by reading each file again. A file removed after it was added makes
-        /// FileInfo.Length throw here.
+        /// Totals the sizes by reading each file again. A file removed after it was added counts
+        /// nothing, so it can still be taken out of the list.
         /// </summary>
         private void SetAttachmentInfo()
         {
@@ -163,7 +163,7 @@ namespace VR_Start
             foreach (ListViewItem li in listView_attachment.Items)
             {
                 System.IO.FileInfo fi = new System.IO.FileInfo(li.ToolTipText);
-                file_size += fi.Length;
+                file_size += fi.Exists ? fi.Length : 0L;
             }
             label_attachment_info.Text = file_count.ToString() + "個 " + GetSizeString(file_size);
 
@@ -392,16 +392,15 @@ namespace VR_Start
                     mail.Attachments.Add(att);
                 }
 
-                SmtpClient client = new SmtpClient();
-
+                using (SmtpClient client = new SmtpClient())
                 {
-                    // These fixed SMTP settings serve both messages.
+                    // These SMTP settings serve both messages; the account is read from VR_Start.ini.
                     client.Host = Program.GetVRStartIni("smtp_host", "mail.vendor.example"); // 送信先SMTPサーバー名
-                    client.Credentials = new NetworkCredential("support", "YOUR_SMTP_PASSWORD"); // 認証付き
+                    client.Credentials = new NetworkCredential(Program.GetVRStartIni("smtp_user", ""), Program.GetVRStartIni("smtp_password", "")); // 認証付き
                     client.Port = 587;
                     client.EnableSsl = true;
+                    client.Send(mail); // メール送信
                 }
-                client.Send(mail); // メール送信
             }
             catch (Exception ex)
             {

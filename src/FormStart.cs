@@ -177,6 +177,7 @@ namespace VR_Start
                 // arrives as C:\.
                 ps.StartInfo.Arguments = ps.StartInfo.Arguments.Replace("\\\"", "\\\\\"");
                 ps.Start();
+                ps.Dispose();
             }
             catch (System.Exception e)
             {

@@ -101,6 +101,8 @@ namespace VR_Start
 
             try
             {
+                // A missing Exhibition folder is made first, so the download and install go on.
+                Directory.CreateDirectory(sSrcFolder);
                 Directory.Move(sSrcFolder, sDestFolder);
                 bRetValue = true;
             }
@@ -119,7 +121,7 @@ namespace VR_Start
             string sSrcFolder = Path.Combine(Program.m_targetPath, "$Exhibition");
             string sDestFolder = Path.Combine(Program.m_targetPath, "Exhibition");
 
-            if (Directory.Exists(sDestFolder))
+            if (Directory.Exists(sDestFolder) || !Directory.Exists(sSrcFolder))
             {
                 return true;
             }
@@ -200,6 +202,8 @@ namespace VR_Start
         /// <param name="e"></param>
         private void DownloadClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
+
             if (backExhibitionFolder() == false)
             {
                 //error show to user
@@ -436,9 +440,9 @@ namespace VR_Start
                             DirectoryCopy(sourceFolderName, saveFolderName, true);
                         }
                     }
-                }
 
-                bRetValue = true;
+                    bRetValue = true;
+                }
             }
             catch
             {
@@ -482,13 +486,15 @@ namespace VR_Start
 
 
             //起動
-            Process p = System.Diagnostics.Process.Start(psInfo);
-            //
-            // 起動したので終了を待つ
-            //
-            p.WaitForExit();
+            using (Process p = System.Diagnostics.Process.Start(psInfo))
+            {
+                //
+                // 起動したので終了を待つ
+                //
+                p.WaitForExit();
 
-            return (p.ExitCode == 0);
+                return (p.ExitCode == 0);
+            }
         }
 
         /// <summary>

@@ -215,10 +215,11 @@ namespace VR_Start
 						j["LobbyDisplay"] = bLobbyDisplay;
 					}
 					string json = JsonConvert.SerializeObject(j, Formatting.Indented);
-					// The old file is deleted before the new text is written, so a failed write
-					// leaves no user.json.
+					// The new text is written beside the old file first, so a failed write
+					// leaves user.json as it was.
+					System.IO.File.WriteAllText(user_json + ".tmp", json);
 					System.IO.File.Delete(user_json);
-					System.IO.File.WriteAllText(user_json, json);
+					System.IO.File.Move(user_json + ".tmp", user_json);
 				}
 				catch
                 {
@@ -800,9 +801,10 @@ namespace VR_Start
 				string strPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "version.json");
 				int i = m_vLocal.File_url.LastIndexOf('/');
 				Uri uri = new Uri(m_vLocal.File_url.Substring(0, i) + "/" + "version.json");
-				WebClient wc = new WebClient();
-				wc.DownloadFile(uri, strPath);
-				wc.Dispose();
+				using (WebClient wc = new WebClient())
+				{
+					wc.DownloadFile(uri, strPath);
+				}
 
 				DataContractJsonSerializer sz = new DataContractJsonSerializer(typeof(VE_VERSION));
 				using (FileStream f = new FileStream(strPath, FileMode.Open, FileAccess.Read))

@@ -134,6 +134,8 @@ namespace VR_Start.Tests
 
         internal static void Fill(Ui ui, FormInquiry q, string name, string from, string cc)
         {
+            // A click before the last message box's handler has returned finds Send disabled.
+            Ui.Until(() => ui.Call(() => Ui.Get<Button>(q, "button_send").Enabled), "Send to be usable");
             ui.Call(() =>
             {
                 Ui.Get<TextBox>(q, "textBox_name").Text = name;
@@ -233,7 +235,7 @@ namespace VR_Start.Tests
         }
 
         [Fact]
-        public void A_refused_password_shows_msg18_and_keeps_the_dialog_open()
+        public void A_refused_password_shows_msg18_and_keeps_the_dialog_open_and_the_ini_password_is_sent()
         {
             using (SmtpServer smtp = new SmtpServer("another password"))
             using (Dist dist = new Dist(m_api.Port))
@@ -245,6 +247,11 @@ namespace VR_Start.Tests
                 Ui.Until(() => ui.Call(() => Ui.Get<Button>(q, "button_send").Enabled), "Send to be usable again");
                 Assert.True(ui.IsOpen<FormInquiry>());
                 Assert.Empty(smtp.Mails());
+
+                Dist.WriteIni("server=http://127.0.0.1:" + m_api.Port, "smtp_host=localhost", "smtp_user=support", "smtp_password=another password");
+                InquiryTests.Fill(ui, q, "Taro", "taro@example.com", "");
+                Assert.StartsWith("Email Success", ui.Message());
+                Assert.Equal(2, smtp.Mails().Length);
             }
         }
     }

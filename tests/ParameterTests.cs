@@ -199,6 +199,22 @@ namespace VR_Start.Tests
         }
 
         [Fact]
+        public void Without_BGM_files_and_saved_names_the_previews_are_disabled()
+        {
+            using (Dist dist = new Dist())
+            using (Ui ui = new Ui())
+            {
+                dist.WriteJson("FPSControllerParameter.json", new { optionBGMName = "", showroomBGMName = "" });
+                FormFPSControllerParameter dialog = Open(ui);
+                Click(ui, dialog, "button_play");
+                Click(ui, dialog, "button_showroom_play");
+                Assert.False(Read(ui, dialog, "button_play", c => c.Enabled));
+                Assert.False(Read(ui, dialog, "button_showroom_play", c => c.Enabled));
+                Assert.Equal("", Native.Mci("status ExhibitionBGM mode"));
+            }
+        }
+
+        [Fact]
         public void The_display_picture_opens_the_control_panel_and_the_power_picture_the_performance_check()
         {
             using (Dist dist = MakeDist())

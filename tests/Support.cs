@@ -72,7 +72,7 @@ namespace VR_Start.Tests
             }
             string server = "http://127.0.0.1:" + apiPort;
             File.WriteAllText(Path.Combine(Exhibition, "version.json"), File.ReadAllText(Path.Combine(Exhibition, "version.json")).Replace("https://vr.vendor.example", server));
-            WriteIni(new[] { "server=" + server, "Background_Loading=ON", "smtp_host=localhost" }.Concat(iniLines).ToArray());
+            WriteIni(new[] { "server=" + server, "Background_Loading=ON", "smtp_host=localhost", "smtp_user=support", "smtp_password=YOUR_SMTP_PASSWORD" }.Concat(iniLines).ToArray());
             File.Copy(Path.Combine(Paths.Stubs, "7za.exe"), Path.Combine(Paths.ExeDir, "7za.exe"), true);
             Program.m_targetPath = Root;
             Program.m_auth = null;

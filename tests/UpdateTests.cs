@@ -149,6 +149,35 @@ namespace VR_Start.Tests
         }
 
         [Fact]
+        public void Without_an_Exhibition_folder_Cancel_shows_no_error_and_OK_still_installs()
+        {
+            using (Dist dist = new Dist(m_api.Port))
+            using (Ui ui = new Ui())
+            {
+                Directory.Delete(dist.Exhibition, true);
+                VE_VERSION remote = new VE_VERSION
+                {
+                    Version = "1.0.0.0",
+                    File_url = "http://127.0.0.1:" + m_api.Port + "/download/VirtualExhibition.7z",
+                    Delete_files = new string[0],
+                    Delete_folders = new string[0],
+                    Copy_files = new[] { "Exhibition/VirtualExhibition.exe" },
+                    Copy_folders = new string[0],
+                };
+                FormUpdate u = ui.Show(() => new FormUpdate(remote, new VE_VERSION { Version = "0.9.0.0" }), dialog: true);
+                ui.Post(() => Ui.Get<Button>(u, "ButtonCancel").PerformClick());
+                ui.WaitClosed(u);
+                Assert.False(ui.AnyMessage());
+
+                u = ui.Show(() => new FormUpdate(remote, new VE_VERSION { Version = "0.9.0.0" }), dialog: true);
+                ui.Post(() => Ui.Get<Button>(u, "ButtonOK").PerformClick());
+                Assert.Equal("セットアップ成功", ui.Message());
+                Assert.True(File.Exists(dist.File_("VirtualExhibition.exe")));
+                Assert.False(Directory.Exists(Path.Combine(dist.Root, "$Exhibition")));
+            }
+        }
+
+        [Fact]
         public void Versions_compare_part_by_part_and_zero_means_not_installed()
         {
             using (Ui ui = new Ui())
