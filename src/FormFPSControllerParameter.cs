@@ -951,8 +951,8 @@ namespace VR_Start
 				// When "others" is chosen, the size editors start from the primary screen's
 				// current size. Values outside 800..9999 × 600..9999 are clamped.
 				int cy = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
-				set_numericUpDown_value(numericUpDown_screenWidth, (int)cx);
-				set_numericUpDown_value(numericUpDown_screenHeight, (int)cy);
+				set_numericUpDown_value(numericUpDown_screenWidth, cx);
+				set_numericUpDown_value(numericUpDown_screenHeight, cy);
 			}
 			else
 			{
@@ -977,8 +977,8 @@ namespace VR_Start
 					catch
 					{
 					}
-					set_numericUpDown_value(numericUpDown_screenWidth, (int)x);
-					set_numericUpDown_value(numericUpDown_screenHeight, (int)y);
+					set_numericUpDown_value(numericUpDown_screenWidth, x);
+					set_numericUpDown_value(numericUpDown_screenHeight, y);
 				}
 			}
 		}

@@ -97,21 +97,21 @@ namespace VR_Start
             }
             else
             {
-                double kb = ((double)size / 1024.0d);
+                double kb = size / 1024.0d;
                 if (kb < 99.9)
                 {
                     sog = kb.ToString("F1") + " KB";
                 }
                 else
                 {
-                    double mb = ((double)size / 1048576.0d);
+                    double mb = size / 1048576.0d;
                     if (mb < 99.9)
                     {
                         sog = mb.ToString("F1") + " MB";
                     }
                     else
                     {
-                        double gb = ((double)size / 1073741824.0d);
+                        double gb = size / 1073741824.0d;
                         sog = gb.ToString("F1") + " GB";
                     }
                 }

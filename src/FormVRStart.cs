@@ -369,7 +369,7 @@ namespace VR_Start
 			{
 				// DownloadFilesPrepareTask is async void, so this task finishes at its first
 				// await. Its exceptions are caught inside and shown through ShowException.
-				Task task = Task.Run(() =>
+				Task.Run(() =>
 				{
 					DownloadFilesPrepareTask();
 				});
@@ -412,7 +412,7 @@ namespace VR_Start
 				if (DialogResult.Cancel == MessageBox.Show(this, s,
 					this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Error))
 				{
-					Task task = Task.Run(() =>
+					Task.Run(() =>
 					{
 						DownloadFilesPrepareTask();
 					});
@@ -883,7 +883,7 @@ namespace VR_Start
 			// usable again.
 			m_cursor = Cursor.Current;
 			this.Cursor = Cursors.WaitCursor;
-			Task task = Task.Run(() => 
+			Task.Run(() => 
 			{
 				EntryCheckTask();
 			});
@@ -979,7 +979,7 @@ namespace VR_Start
 			string splashFile = getSplashFile();
 			if (System.IO.File.Exists(splashFile))
 			{
-				if (!splashFile.Equals((string)PictureBox_splash.ImageLocation))
+				if (!splashFile.Equals(PictureBox_splash.ImageLocation))
                 {
 					PictureBox_splash.ImageLocation = splashFile;
 				}

@@ -30,14 +30,10 @@ namespace VR_Start
         /// </summary>
         public void SetSetting(Label label, NumericUpDown ud)
         {
-            string caption_tmp = caption;
             // If no input control is passed, only the plain caption is shown, without the range
             // suffix.
             if (ud != null)
             {
-                decimal lower = this.lower;
-                decimal upper = this.upper;
-                int point = this.point;
                 // Equal limits mean the value cannot be changed. Examples are
                 // optionRotateSpeedRate and optionMoveSpeedRate with their default 1.0 to 1.0. The
                 // label shows "固定" and the input is disabled, but the range is still applied
@@ -66,7 +62,7 @@ namespace VR_Start
                 ud.DecimalPlaces = point;
             }
             else
-                label.Text = caption_tmp;
+                label.Text = caption;
         }
     }
 
@@ -481,10 +477,7 @@ namespace VR_Start
             System.Text.StringBuilder lpReturnString = new System.Text.StringBuilder(1024);
             //取得した文字列を受け取るStringBuilder
 
-            uint size = (uint)lpReturnString.Capacity;
-            //取得文字列のバッファのサイズ
-
-            uint resSize = GetPrivateProfileString("setting", key, default_string, lpReturnString, size, path);
+            GetPrivateProfileString("setting", key, default_string, lpReturnString, (uint)lpReturnString.Capacity, path);
             //取得
 
             return lpReturnString.ToString();
@@ -500,8 +493,7 @@ namespace VR_Start
             string str = getSettingString(key, default_string);
             try
             {
-                decimal dec = Convert.ToDecimal(str);
-                return dec;
+                return Convert.ToDecimal(str);
             }
             catch (Exception err)
             {
@@ -518,8 +510,7 @@ namespace VR_Start
             string str = getSettingString(key, default_string);
             try
             {
-                int dec = Convert.ToInt32(str);
-                return dec;
+                return Convert.ToInt32(str);
             }
             catch (Exception err)
             {
@@ -536,8 +527,7 @@ namespace VR_Start
             string str = getSettingString(key, default_string);
             try
             {
-                double dec = Convert.ToDouble(str);
-                return dec;
+                return Convert.ToDouble(str);
             }
             catch (Exception err)
             {
