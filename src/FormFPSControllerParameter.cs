@@ -451,10 +451,10 @@ namespace VR_Start
 			comboBox_gammaValue.Items.Add("0.6 明るい");
 			// Maps gamma to an item index in steps of 0.2. For example, 1.0 → round(10/2)=5 →
 			// 5-3=2 → 4-2=2 ("1.0"); 1.4 → 7-3=4 → 0; 0.6 → 3-3=0 → 4.
-			int index = 4 - ((int)Math.Round((parameter.GammaValue * 10) / 2d, MidpointRounding.AwayFromZero) - 3);
+			int gammaIndex = 4 - ((int)Math.Round((parameter.GammaValue * 10) / 2d, MidpointRounding.AwayFromZero) - 3);
 			// Gamma values outside 0.6..1.4 are clamped to the nearest end item instead of
 			// throwing.
-			comboBox_gammaValue.SelectedIndex = Math.Max(0, Math.Min(4, index));
+			comboBox_gammaValue.SelectedIndex = Math.Max(0, Math.Min(4, gammaIndex));
 
 			//-------------------------------
 			//	クオリティレベル
@@ -498,7 +498,7 @@ namespace VR_Start
 			// editors.
 			comboBox_resolution.Items.Add("others");
 			// Defaults to "others" when the saved size matches none of the predefined entries.
-			int index2 = comboBox_resolution.Items.Count - 1;
+			int resolutionIndex = comboBox_resolution.Items.Count - 1;
 			string strNow = parameter.ScreenWidth.ToString() + "x" + parameter.ScreenHeight.ToString();
 			for (int i = 0; i < m_setting.screen.values.Count; i++)
 			{
@@ -506,14 +506,14 @@ namespace VR_Start
 				// does not stop the default entry from matching.
 				if (m_setting.screen.values[i] == strNow)
 				{
-					index2 = i;
+					resolutionIndex = i;
 					break;
 				}
 			}
 			// Setting the index fires comboBox_resolution_SelectedIndexChanged, which can
 			// overwrite the width/height editors. The next two lines therefore restore the saved
 			// size afterwards.
-			comboBox_resolution.SelectedIndex = index2;
+			comboBox_resolution.SelectedIndex = resolutionIndex;
 			set_numericUpDown_value(numericUpDown_screenWidth, parameter.ScreenWidth);
 			set_numericUpDown_value(numericUpDown_screenHeight, parameter.ScreenHeight);
 
@@ -539,11 +539,11 @@ namespace VR_Start
 				comboBox_splashFile.SelectedIndex = 0;
 				// The entry defaults to the first item when the saved file name is not in the
 				// list. The match ignores case.
-				string fileSelectd = Program.GetVRStartJson("Splash_file", "Splash.gif");
-				textBox_splashFile_now.Text = "(" + fileSelectd + ")";
+				string fileSelected = Program.GetVRStartJson("Splash_file", "Splash.gif");
+				textBox_splashFile_now.Text = "(" + fileSelected + ")";
 				for (int i = 0; i < comboBox_splashFile.Items.Count; i++)
 				{
-					if (comboBox_splashFile.Items[i].ToString().ToLower() == fileSelectd.ToLower())
+					if (comboBox_splashFile.Items[i].ToString().ToLower() == fileSelected.ToLower())
 					{
 						comboBox_splashFile.SelectedIndex = i;
 					}
@@ -565,18 +565,18 @@ namespace VR_Start
 				// A reset forces the selection to "AUTO", which is index 0.
 				paramSelected = "AUTO";
 			}
-			int index3 = 0;
+			int lobbyDisplayIndex = 0;
 			// Any value other than ON or OFF, in any case, is shown as "自動" (index 0).
 			switch (paramSelected.ToUpper())
 			{
 				case "ON":
-					index3 = 1;
+					lobbyDisplayIndex = 1;
 					break;
 				case "OFF":
-					index3 = 2;
+					lobbyDisplayIndex = 2;
 					break;
 			}
-			comboBox_lobbyDisplay.SelectedIndex = index3;
+			comboBox_lobbyDisplay.SelectedIndex = lobbyDisplayIndex;
 		}
 
 		//	FPSの各パラメータのjsonファイル保存

@@ -90,33 +90,33 @@ namespace VR_Start
         /// </summary>
         private static string GetSizeString(long size)
         {
-            string sog;
+            string sizeString;
             if (size < 9999)
             {
-                sog = size.ToString() + " B";
+                sizeString = size.ToString() + " B";
             }
             else
             {
                 double kb = size / 1024.0d;
                 if (kb < 99.9)
                 {
-                    sog = kb.ToString("F1") + " KB";
+                    sizeString = kb.ToString("F1") + " KB";
                 }
                 else
                 {
                     double mb = size / 1048576.0d;
                     if (mb < 99.9)
                     {
-                        sog = mb.ToString("F1") + " MB";
+                        sizeString = mb.ToString("F1") + " MB";
                     }
                     else
                     {
                         double gb = size / 1073741824.0d;
-                        sog = gb.ToString("F1") + " GB";
+                        sizeString = gb.ToString("F1") + " GB";
                     }
                 }
             }
-            return sog;
+            return sizeString;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace VR_Start
             this.checkBox_deleteCache = new System.Windows.Forms.CheckBox();
             this.textBox_description = new System.Windows.Forms.TextBox();
             this.checkBox_deleteEmail = new System.Windows.Forms.CheckBox();
-            this.checkBox_deleteInvideCode = new System.Windows.Forms.CheckBox();
+            this.checkBox_deleteInviteCode = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // buttonCancel
@@ -104,22 +104,22 @@ namespace VR_Start
             this.checkBox_deleteEmail.Text = "表示されているメールアドレスを削除";
             this.checkBox_deleteEmail.UseVisualStyleBackColor = true;
             // 
-            // checkBox_deleteInvideCode
+            // checkBox_deleteInviteCode
             // 
-            this.checkBox_deleteInvideCode.AutoSize = true;
-            this.checkBox_deleteInvideCode.Location = new System.Drawing.Point(40, 118);
-            this.checkBox_deleteInvideCode.Name = "checkBox_deleteInvideCode";
-            this.checkBox_deleteInvideCode.Size = new System.Drawing.Size(196, 21);
-            this.checkBox_deleteInvideCode.TabIndex = 3;
-            this.checkBox_deleteInvideCode.Text = "表示されている招待コードを削除";
-            this.checkBox_deleteInvideCode.UseVisualStyleBackColor = true;
+            this.checkBox_deleteInviteCode.AutoSize = true;
+            this.checkBox_deleteInviteCode.Location = new System.Drawing.Point(40, 118);
+            this.checkBox_deleteInviteCode.Name = "checkBox_deleteInviteCode";
+            this.checkBox_deleteInviteCode.Size = new System.Drawing.Size(196, 21);
+            this.checkBox_deleteInviteCode.TabIndex = 3;
+            this.checkBox_deleteInviteCode.Text = "表示されている招待コードを削除";
+            this.checkBox_deleteInviteCode.UseVisualStyleBackColor = true;
             // 
             // FormReset
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(485, 367);
-            this.Controls.Add(this.checkBox_deleteInvideCode);
+            this.Controls.Add(this.checkBox_deleteInviteCode);
             this.Controls.Add(this.checkBox_deleteEmail);
             this.Controls.Add(this.checkBox_deleteApp);
             this.Controls.Add(this.checkBox_resetParameter);
@@ -148,6 +148,6 @@ namespace VR_Start
         public System.Windows.Forms.CheckBox checkBox_deleteCache;
         private System.Windows.Forms.TextBox textBox_description;
         public System.Windows.Forms.CheckBox checkBox_deleteEmail;
-        public System.Windows.Forms.CheckBox checkBox_deleteInvideCode;
+        public System.Windows.Forms.CheckBox checkBox_deleteInviteCode;
     }
 }

@@ -23,7 +23,7 @@ namespace VR_Start
             checkBox_deleteApp.Text = Program.GetVRStartIni("msg39", "再配布用に本体アプリを削除（最新版の再ダウンロード）");
             textBox_description.Text = Program.GetVRStartIni("msg40", "※すべてをリセットしてから再配布する事ができます。");
             checkBox_deleteEmail.Text = Program.GetVRStartIni("msg41", "表示されているメールアドレスを削除");
-            checkBox_deleteInvideCode.Text = Program.GetVRStartIni("msg42", "表示されている招待コードを削除");
+            checkBox_deleteInviteCode.Text = Program.GetVRStartIni("msg42", "表示されている招待コードを削除");
 
             _bResetParameter = bResetParameter;
         }
@@ -45,7 +45,7 @@ namespace VR_Start
             {
                 Program.DeleteEmailFromUserJson();
             }
-            if (this.checkBox_deleteInvideCode.Checked)
+            if (this.checkBox_deleteInviteCode.Checked)
             {
                 // Only the invite code is blanked; the rest of the loaded user data is saved back
                 // unchanged.

@@ -75,20 +75,20 @@ namespace VR_Start
 
             //実行ファイルをコピー
             string srcExe = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(Application.ExecutablePath));
-            string csExe = Path.Combine(dir, "VR_Start.exe");
+            string destExe = Path.Combine(dir, "VR_Start.exe");
             bool start_continue = true;
             try
             { 
-                if (File.Exists(csExe))
+                if (File.Exists(destExe))
                 {
                     // Clears read-only so the delete does not fail on it.
-                    File.SetAttributes(csExe, FileAttributes.Normal);
-                    File.Delete(csExe);
+                    File.SetAttributes(destExe, FileAttributes.Normal);
+                    File.Delete(destExe);
                 }
             }
             catch (System.Exception e)
             {
-                Program.LogSave($"{csExe} の削除に失敗しました({e.Message})");
+                Program.LogSave($"{destExe} の削除に失敗しました({e.Message})");
                 // A failed delete is only logged; the copy is skipped and the copy already in dir
                 // is started instead.
                 start_continue = false;
@@ -97,7 +97,7 @@ namespace VR_Start
             {
                 try
                 {
-                    File.Copy(srcExe, csExe, true);
+                    File.Copy(srcExe, destExe, true);
                 }
                 catch (System.Exception e)
                 {
@@ -108,20 +108,20 @@ namespace VR_Start
 
             //Exhibition ディレクトリからファイルをコピー
             string exeDir = Path.GetDirectoryName(Application.ExecutablePath);
-            string srcFile, csFile;
+            string srcFile, destFile;
 
             //7za.exe
             srcFile = Path.Combine(exeDir, "Exhibition", "7za.exe");
-            csFile = Path.Combine(dir, "7za.exe");
+            destFile = Path.Combine(dir, "7za.exe");
             try
             {
-                File.Copy(srcFile, csFile, true);
+                File.Copy(srcFile, destFile, true);
             }
             catch (System.Exception e)
             {
                 //他のVR_Start がコピー中にアクセスして失敗する事がある
                 //エラー無視して先に進む(ダメならコピー処理で問題が発生するでしょ)
-                if (File.Exists(csFile) == false)
+                if (File.Exists(destFile) == false)
                 {
                     StartNG(srcFile + " のコピーに失敗しました", e, true);
                     return;
@@ -130,16 +130,16 @@ namespace VR_Start
 
             //Newtonsoft.Json.dll
             srcFile = Path.Combine(exeDir, "Exhibition", "Newtonsoft.Json.dll");
-            csFile = Path.Combine(dir, "Newtonsoft.Json.dll");
+            destFile = Path.Combine(dir, "Newtonsoft.Json.dll");
             try
             {
-                File.Copy(srcFile, csFile, true);
+                File.Copy(srcFile, destFile, true);
             }
             catch (System.Exception e)
             {
                 //他のVR_Start がコピー中にアクセスして失敗する事がある
                 //エラー無視して先に進む(ダメならコピー処理で問題が発生するでしょ)
-                if (File.Exists(csFile) == false)
+                if (File.Exists(destFile) == false)
                 {
                     StartNG(srcFile + " のコピーに失敗しました", e, true);
                     return;
@@ -148,16 +148,16 @@ namespace VR_Start
 
             //VR_Start.ini
             srcFile = Path.Combine(exeDir, "Exhibition", "VR_Start.ini");
-            csFile = Path.Combine(dir, "VR_Start.ini");
+            destFile = Path.Combine(dir, "VR_Start.ini");
             try
             {
                 // File.Copy refuses to overwrite a read-only file, so the attribute is cleared
                 // first. Unlike the two files above, a failure here always stops startup.
-                if (File.Exists(csFile))
+                if (File.Exists(destFile))
                 {
-                    File.SetAttributes(csFile, FileAttributes.Normal);
+                    File.SetAttributes(destFile, FileAttributes.Normal);
                 }
-                File.Copy(srcFile, csFile, true);
+                File.Copy(srcFile, destFile, true);
             }
             catch (System.Exception e)
             {
@@ -169,7 +169,7 @@ namespace VR_Start
             try
             {
                 Process ps = new Process();
-                ps.StartInfo.FileName = csExe;
+                ps.StartInfo.FileName = destExe;
                 ps.StartInfo.WorkingDirectory = dir;
                 ps.StartInfo.Arguments = "\"" + Path.GetDirectoryName(Application.ExecutablePath) + "\"";
                 // Doubles a backslash before the closing quote so it is not read as an escaped
@@ -181,7 +181,7 @@ namespace VR_Start
             }
             catch (System.Exception e)
             {
-                StartNG(csExe + " の起動に失敗しました", e, true);
+                StartNG(destExe + " の起動に失敗しました", e, true);
                 return;
             }
 

@@ -189,10 +189,10 @@ namespace VR_Start
         private void DownloadClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             string byteTotal = (e.TotalBytesToReceive / 1048576f).ToString("F0");
-            string byteRevice = (e.BytesReceived / 1048576f).ToString("F0");
+            string byteReceived = (e.BytesReceived / 1048576f).ToString("F0");
 
             progressBar1.Value = e.ProgressPercentage;
-            label_progress.Text = Program.GetVRStartIni("msg29", "ダウンロード中") + "( " + byteRevice + "/"+byteTotal+" MB)";
+            label_progress.Text = Program.GetVRStartIni("msg29", "ダウンロード中") + "( " + byteReceived + "/"+byteTotal+" MB)";
         }
 
         /// <summary>
@@ -381,15 +381,15 @@ namespace VR_Start
                 if (sDirectories.Length == 1)
                 {
                     string source = Path.Combine(path, sDirectories[0]);
-                    string saki = Program.m_targetPath;
+                    string destFolder = Program.m_targetPath;
 
                     //
                     // 削除ファイルの削除
                     //
                     for (int i = 0; i < m_vRemote.Delete_files.Length; i++)
                     {
-                        string fileName = Path.Combine(saki, m_vRemote.Delete_files[i]);
-                        if (IsInsideFolder(saki, fileName) && File.Exists(fileName))
+                        string fileName = Path.Combine(destFolder, m_vRemote.Delete_files[i]);
+                        if (IsInsideFolder(destFolder, fileName) && File.Exists(fileName))
                         {
                             File.Delete(fileName);
                         }
@@ -400,8 +400,8 @@ namespace VR_Start
                     //
                     for (int i = 0; i < m_vRemote.Delete_folders.Length; i++)
                     {
-                        string folderName = Path.Combine(saki, m_vRemote.Delete_folders[i]);
-                        if (IsInsideFolder(saki, folderName) && Directory.Exists(folderName))
+                        string folderName = Path.Combine(destFolder, m_vRemote.Delete_folders[i]);
+                        if (IsInsideFolder(destFolder, folderName) && Directory.Exists(folderName))
                         {
                             Directory.Delete(folderName,true);
                         }
@@ -413,9 +413,9 @@ namespace VR_Start
                     for (int i = 0; i < m_vRemote.Copy_files.Length; i++)
                     {
                         string sourceFileName = Path.Combine(source, m_vRemote.Copy_files[i]);
-                        string destFileName = Path.Combine(saki, m_vRemote.Copy_files[i]);
+                        string destFileName = Path.Combine(destFolder, m_vRemote.Copy_files[i]);
                         
-                        if (IsInsideFolder(source, sourceFileName) && IsInsideFolder(saki, destFileName) && File.Exists(sourceFileName))
+                        if (IsInsideFolder(source, sourceFileName) && IsInsideFolder(destFolder, destFileName) && File.Exists(sourceFileName))
                         {
                             // 更新できるように設定しなおす
                             if (File.Exists(destFileName))
@@ -433,9 +433,9 @@ namespace VR_Start
                     for (int i = 0; i < m_vRemote.Copy_folders.Length; i++)
                     {
                         string sourceFolderName = Path.Combine(source, m_vRemote.Copy_folders[i]);
-                        string saveFolderName = Path.Combine(saki, m_vRemote.Copy_folders[i]);
+                        string saveFolderName = Path.Combine(destFolder, m_vRemote.Copy_folders[i]);
 
-                        if( IsInsideFolder(source, sourceFolderName) && IsInsideFolder(saki, saveFolderName) && Directory.Exists(sourceFolderName) )
+                        if( IsInsideFolder(source, sourceFolderName) && IsInsideFolder(destFolder, saveFolderName) && Directory.Exists(sourceFolderName) )
                         {
                             DirectoryCopy(sourceFolderName, saveFolderName, true);
                         }

@@ -565,7 +565,7 @@ namespace VR_Start
 			strMessage = Program.GetVRStartIni("msg1", strMessage);
 			return strMessage;
 		}
-		private string GetMessageFromeErrorCode(int ErrorCode)
+		private string GetMessageFromErrorCode(int ErrorCode)
         {
 			string message = "";
 			switch (ErrorCode)
@@ -658,7 +658,7 @@ namespace VR_Start
 							}
 							else
 							{
-								strRet = GetMessageFromeErrorCode(code.ErrorCode);
+								strRet = GetMessageFromErrorCode(code.ErrorCode);
 								strRet += "\n" + code.ErrorMessage;
 								if (code.Exhibition_id.HasValue)
                                 {

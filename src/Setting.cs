@@ -93,7 +93,7 @@ namespace VR_Start
     /// Holds the caption and integer default for the quality setting. It has no range or input
     /// configuration.
     /// </summary>
-    class SettingQualityLebel
+    class SettingQualityLevel
     {
         public string caption;
         public int defaultValue;
@@ -231,7 +231,7 @@ namespace VR_Start
 
         public SettingGammaValue gammaValue = new SettingGammaValue();
 
-        public SettingQualityLebel qualityLevel = new SettingQualityLebel();
+        public SettingQualityLevel qualityLevel = new SettingQualityLevel();
 
         // サーバ関連の設定
         public SettingNumericUpDown dataValidTime = new SettingNumericUpDown();
@@ -541,11 +541,11 @@ namespace VR_Start
         /// </summary>
         private bool getSettingBool(string key, string default_string)
         {
-            bool display = false;
+            bool bOn = false;
             string str = getSettingString(key, default_string);
             if (str.ToLower() == "on")
-                display = true;
-            return display;
+                bOn = true;
+            return bOn;
         }
     }
 }

@@ -253,7 +253,7 @@ namespace VR_Start.Tests
                 FormReset reset = ui.WaitForm<FormReset>();
                 ui.Call(() =>
                 {
-                    foreach (CheckBox c in new[] { reset.checkBox_resetParameter, reset.checkBox_deleteCache, reset.checkBox_deleteEmail, reset.checkBox_deleteInvideCode, reset.checkBox_deleteApp })
+                    foreach (CheckBox c in new[] { reset.checkBox_resetParameter, reset.checkBox_deleteCache, reset.checkBox_deleteEmail, reset.checkBox_deleteInviteCode, reset.checkBox_deleteApp })
                     {
                         c.Checked = true;
                     }
